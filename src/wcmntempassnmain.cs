@@ -863,10 +863,7 @@ namespace wcmntempassn_
 			}
 			catch(Exception exx)
 			{				
-				// This reports as PreProcess1() with ILBO0011, even though it runs inside
-				// PreProcess2. A message from this hook will therefore appear under PreProcess1's
-				// label and number.
-				FillMessageObject("wcmntempassnmain : PreProcess1()","ILBO0011",exx.Message);
+				FillMessageObject("wcmntempassnmain : PreProcess2()","ILBO0012",exx.Message);
 				throw new Exception(exx.Message,exx);
 			}
 
@@ -921,9 +918,7 @@ namespace wcmntempassn_
 			}
 			catch(Exception exx)
 			{				
-				// This also reports as PreProcess1() with ILBO0011, here from inside PreProcess3,
-				// so the message will carry PreProcess1's label and number.
-				FillMessageObject("wcmntempassnmain : PreProcess1()","ILBO0011",exx.Message);
+				FillMessageObject("wcmntempassnmain : PreProcess3()","ILBO0013",exx.Message);
 				throw new Exception(exx.Message,exx);
 			}
 
