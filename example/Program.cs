@@ -37,7 +37,7 @@ static class Program
 		IDataBroker broker = null;
 		Exception error = new Exception("stage failed");
 
-		Console.WriteLine("J1 screen construction");
+		Console.WriteLine("screen construction");
 		Show("Constructor_Start", hooks.Constructor_Start(ref items));
 		hooks.AddViewInfo_Start(ref items);
 		Show("AddViewInfo_Start", "done");
@@ -58,7 +58,7 @@ static class Program
 		Show("AddViewInfo_ErrHdlr", "done");
 		Show("context items", items.Count + " (ILBOCode = " + items["ILBOCode"] + ")");
 
-		Console.WriteLine("J2 reset");
+		Console.WriteLine("reset");
 		hooks.ResetControls_Start(ref items);
 		Show("ResetControls_Start", "done");
 		ilbo.ResetControls();
@@ -68,7 +68,7 @@ static class Program
 		hooks.ResetControls_ErrHdlr(ref items, ref error);
 		Show("ResetControls_ErrHdlr", "done");
 
-		Console.WriteLine("J3 pre-processing");
+		Console.WriteLine("pre-processing");
 		Show("PreProcess1_Start", hooks.PreProcess1_Start(ref items));
 		Show("PreProcess1", ilbo.PreProcess1());
 		Show("PreProcess1_End", hooks.PreProcess1_End(ref items));
@@ -84,7 +84,7 @@ static class Program
 		Show("PreProcess3_End", hooks.PreProcess3_End(ref items));
 		Show("PreProcess3_ErrHdlr", hooks.PreProcess3_ErrHdlr(ref items, ref error));
 
-		Console.WriteLine("J4 controls and variables");
+		Console.WriteLine("controls and variables");
 		string controlID = "btnSave";
 		Show("GetControl_Start", hooks.GetControl_Start(ref items, ref controlID));
 		Show("GetControl(btnSave)", ilbo.GetControl(controlID));
@@ -94,7 +94,7 @@ static class Program
 		Show("GetVariable(UserName)", ilbo.GetVariable(variable));
 		Show("GetVariable(ref UserName, ref items)", hooks.GetVariable(ref variable, ref items));
 
-		Console.WriteLine("J5 data items");
+		Console.WriteLine("data items");
 		string linkID = "link1", dataItem = "amount", value = "42";
 		long instance = 1;
 		Show("GetDataItem_Start", "\"" + hooks.GetDataItem_Start(ref linkID, ref dataItem, ref instance, ref items) + "\"");
@@ -114,7 +114,7 @@ static class Program
 		Show("GetDataItemInstances_End", hooks.GetDataItemInstances_End(ref linkID, ref dataItem, ref items));
 		Show("GetDataItemInstances_ErrHdlr", hooks.GetDataItemInstances_ErrHdlr(ref linkID, ref dataItem, ref items, ref error));
 
-		Console.WriteLine("J6 tasks");
+		Console.WriteLine("tasks");
 		string url, service = "svcSave";
 		bool serviceResult = true;
 		Show("PerformTask_Start", hooks.PerformTask_Start(controlID, "Click", "", out url, ref items) + ", url \"" + url + "\"");
@@ -132,7 +132,7 @@ static class Program
 		Show("ExecuteService_ErrHdlr(svcSave)", hooks.ExecuteService_ErrHdlr(ref service, ref error));
 		Show("PerformTask_ErrHdlr", hooks.PerformTask_ErrHdlr(controlID, "Click", "", out url, ref items, ref error) + ", url \"" + url + "\"");
 
-		Console.WriteLine("J7 screen and task data");
+		Console.WriteLine("screen and task data");
 		var document = new XmlDocument();
 		document.LoadXml("<screen><tab name=\"main\"/></screen>");
 		XmlNode node = document.DocumentElement;
@@ -168,7 +168,7 @@ static class Program
 		Show("GetDisplayURL_End", "\"" + hooks.GetDisplayURL_End(ref tab) + "\"");
 		Show("GetDisplayURL_ErrHdlr", "\"" + hooks.GetDisplayURL_ErrHdlr(ref tab, ref error) + "\"");
 
-		Console.WriteLine("J8 context values");
+		Console.WriteLine("context values");
 		string contextName = "OUCode";
 		object contextValue = "2";
 		hooks.SetContextValue_Start(ref contextName, ref contextValue, ref items);
@@ -184,7 +184,7 @@ static class Program
 		Show("GetContextValue_End", hooks.GetContextValue_End(ref contextName, ref items));
 		Show("GetContextValue_ErrHdlr", hooks.GetContextValue_ErrHdlr(ref contextName, ref items, ref error));
 
-		Console.WriteLine("J9 error messages");
+		Console.WriteLine("error messages");
 		callout.GetType().GetMethod("FillMessageObject").Invoke(callout,
 			new object[] { "wcmntempassnmain : PerformTask()", "ILBO0009", "stage failed" });
 		Show("FillMessageObject(PerformTask, ILBO0009, stage failed)", "done");

@@ -28,7 +28,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J1_ConstructionHooksReturnTrueAndLeaveTheContextTable()
+	public void ConstructionHooksReturnTrueAndLeaveTheContextTable()
 	{
 		ISessionManager manager = new SessionManager();
 		IContext context = Context;
@@ -49,7 +49,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J2_ResetChangesNothing()
+	public void ResetChangesNothing()
 	{
 		Hooks.ResetControls_Start(ref items);
 		Ilbo.ResetControls();
@@ -59,7 +59,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J3_PreProcessingReturnsTrue()
+	public void PreProcessingReturnsTrue()
 	{
 		Assert.True(Hooks.PreProcess1_Start(ref items) && Ilbo.PreProcess1() && Hooks.PreProcess1_End(ref items)
 			&& Hooks.PreProcess1_ErrHdlr(ref items, ref error));
@@ -71,7 +71,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J4_ControlsAndVariablesAreNotOverridden()
+	public void ControlsAndVariablesAreNotOverridden()
 	{
 		string controlID = "btnSave", variable = "UserName";
 		Assert.Null(Hooks.GetControl_Start(ref items, ref controlID));
@@ -85,7 +85,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J5_DataItemsAreEmptyWithOneInstanceAndSettingLeavesTheArguments()
+	public void DataItemsAreEmptyWithOneInstanceAndSettingLeavesTheArguments()
 	{
 		string linkID = "link1", dataItem = "amount", value = "42";
 		long instance = 3;
@@ -106,7 +106,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J6_TaskAndServiceHooksReturnTrueWithAnEmptyTargetURL()
+	public void TaskAndServiceHooksReturnTrueWithAnEmptyTargetURL()
 	{
 		IContext context = Context;
 		ISessionManager manager = new SessionManager();
@@ -132,7 +132,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J7_ScreenAndTaskDataAreLeftUnchanged()
+	public void ScreenAndTaskDataAreLeftUnchanged()
 	{
 		var document = new XmlDocument();
 		document.LoadXml("<screen><tab name=\"main\"/></screen>");
@@ -163,7 +163,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J8_ContextValueIsTrueItsHooksNullAndSettingChangesNothing()
+	public void ContextValueIsTrueItsHooksNullAndSettingChangesNothing()
 	{
 		string name = "OUCode";
 		object value = "2";
@@ -191,7 +191,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J9_FillMessageObjectAddsTheMessageToTheSessionManagersMessageObject()
+	public void FillMessageObjectAddsTheMessageToTheSessionManagersMessageObject()
 	{
 		var manager = new SessionManager();
 		NewRequest(true).Session["SessionManager"] = manager;
@@ -201,7 +201,7 @@ public class CalloutTests
 	}
 
 	[Fact]
-	public void J9_FillMessageObjectDropsTheMessageWithoutHttpContextSessionOrManager()
+	public void FillMessageObjectDropsTheMessageWithoutHttpContextSessionOrManager()
 	{
 		HttpContext.Current = null;
 		callout.FillMessageObject("m", "ILBO0001", "no context");
