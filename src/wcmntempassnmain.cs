@@ -1159,7 +1159,7 @@ namespace wcmntempassn_
 			}
 		}
 		#endregion
-        #region
+        #region BeforeAfterFunctions of ExecuteService
         /// <summary>
         /// The ExecuteService hooks report under ILBO0019, which is not used by any ILBOBase member
         /// above. They return true, so service execution carries on unchanged.
